@@ -56,7 +56,7 @@ public class MovementControl : MonoBehaviour
       
             GameObject.Find("_Scripts").GetComponent<GameControl>().gameActive = false;
         }
-        else if (collision.gameObject.tag.Equals("Gold"))
+        else if (collision.gameObject.tag.Equals("Gold") && GameObject.Find("_Scripts").GetComponent<GameControl>().gameActive)
         {
             // Checked before incrementing, so touching the third piece wins while the count stays
             // at 2.

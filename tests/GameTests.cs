@@ -55,5 +55,6 @@ public class GameTests
         play.Line("touch Enemy");
         Assert.False(Playing("GameOver"));
         Assert.Equal(ended, play.Line("1 1 1 1 space"));
+        Assert.Equal(ended, play.Line("touch Gold1"));
     }
 }
